@@ -370,6 +370,12 @@ namespace SafetyGuard
             base.WndProc(ref message);
         }
 
+        // 录影+拍照：追踪未进行时按定时录像开始
+        private void RecordButton_Click(object sender, EventArgs e)
+        {
+            _recordPage.RecordingBySchedule(_schedule);
+        }
+
         /// <summary>
         /// 字符串转换为定时录像方式
         /// </summary>
@@ -468,7 +474,7 @@ namespace SafetyGuard
         {
             try
             {
-                _helpProcess.StartInfo.FileName = string.Format("{0}\\{1}", Application.StartupPath, "Help.mht");
+                _helpProcess.StartInfo.FileName = Path.Combine(Application.StartupPath, "Help.mht");
                 _helpProcess.StartInfo.CreateNoWindow = false;
                 _helpProcess.StartInfo.Verb = "open";
                 _helpProcess.Start();

@@ -90,12 +90,12 @@ namespace SafetyGuard
                 tmp.UserName = (string)Registry.GetValue(_keyName, OptionKey.USERNAME, "");      
                 tmp.Password = (string)Registry.GetValue(_keyName, OptionKey.PASSWORD, "");
                 tmp.Port = (string)Registry.GetValue(_keyName, OptionKey.PORT, "");
-                tmp.eMailNotify = (int)Registry.GetValue(_keyName, OptionKey.EMAIL_NOTIFY, 1);
-                tmp.LogonSmtpServer = (int)Registry.GetValue(_keyName, OptionKey.LOGON_SMTP_SERVER, 1);
-                tmp.RequireSSL = (int)Registry.GetValue(_keyName, OptionKey.REQUIRE_SSL, 1);
+                tmp.eMailNotify = (int)Registry.GetValue(_keyName, OptionKey.EMAIL_NOTIFY, 0);
+                tmp.LogonSmtpServer = (int)Registry.GetValue(_keyName, OptionKey.LOGON_SMTP_SERVER, 0);
+                tmp.RequireSSL = (int)Registry.GetValue(_keyName, OptionKey.REQUIRE_SSL, 0);
 
                 //Sms
-                tmp.EnableSmsNotify=(int)Registry.GetValue(_keyName, OptionKey.SMS_NOTIFY, 1);
+                tmp.EnableSmsNotify=(int)Registry.GetValue(_keyName, OptionKey.SMS_NOTIFY, 0);
                 tmp.SmsAccount = (string)Registry.GetValue(_keyName, OptionKey.SMS_ACCOUNT, "");
                 tmp.SmsPassword = (string)Registry.GetValue(_keyName, OptionKey.SMS_PASSWORD, "");
                 tmp.PhoneNumber = (string)Registry.GetValue(_keyName, OptionKey.PHONE_NUMBER, "");

@@ -755,7 +755,7 @@ namespace SafetyGuard
         private Panel panel1;
         private Label label;
         
-        private string _xmlFile = MediaFile.SaveFolder + "\\Schedule.XML";
+        private string _xmlFile = Path.Combine(MediaFile.SaveFolder, "Schedule.XML");
         private int _sensitiveValue = 0;
         private int _limitConditionValue = 0;
         private LimitMode _limitMode = LimitMode.None;
