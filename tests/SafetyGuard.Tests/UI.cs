@@ -44,6 +44,26 @@ namespace SafetyGuard.Tests
             Pump(50);
         }
 
+        // Runs what opens a modal dialog of that type, answers the dialog once it shows, and hands it back.
+        public static Form Answer(string dialogType, DialogResult answer, Action open, int afterMilliseconds = 300)
+        {
+            Form dialog = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = afterMilliseconds })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == dialogType);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    dialog.DialogResult = answer;
+                };
+                timer.Start();
+                open();
+            }
+            return dialog;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
