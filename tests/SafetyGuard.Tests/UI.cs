@@ -95,15 +95,33 @@ namespace SafetyGuard.Tests
             return Field<System.Windows.Forms.Timer>(page, "CaptureTimer").Enabled;
         }
 
-        // The camera stand-in's folder, one frame a colour; a white square marks a frame as moved.
-        public static void Camera(params bool[] moved)
+        // Points the camera stand-in at a new folder holding these frames.
+        public static void Camera(params Bitmap[] frames)
         {
             string folder = Path.Combine(Path.GetTempPath(), "camera-" + Guid.NewGuid());
             Directory.CreateDirectory(folder);
-            for (int i = 0; i < moved.Length; i++)
-                using (Bitmap frame = Frame(moved[i] ? 0.25 : 0))
-                    frame.Save(Path.Combine(folder, i.ToString("D3") + ".png"), ImageFormat.Png);
+            for (int i = 0; i < frames.Length; i++)
+                using (frames[i])
+                    frames[i].Save(Path.Combine(folder, i.ToString("D3") + ".png"), ImageFormat.Png);
             Environment.SetEnvironmentVariable("SAFETYGUARD_CAMERA", folder);
+        }
+
+        // Frames with a white square over a quarter of them, or none, as moved says.
+        public static void Camera(params bool[] moved)
+        {
+            Camera(moved.Select(m => Frame(m ? 0.25 : 0)).ToArray());
+        }
+
+        // A frame of random pixels: every frame differs, and its photo is large.
+        public static Bitmap Noise(int seed)
+        {
+            Bitmap frame = new Bitmap(640, 480, PixelFormat.Format24bppRgb);
+            BitmapData data = frame.LockBits(new Rectangle(0, 0, 640, 480), ImageLockMode.WriteOnly, frame.PixelFormat);
+            byte[] pixels = new byte[data.Stride * 480];
+            new Random(seed).NextBytes(pixels);
+            System.Runtime.InteropServices.Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+            frame.UnlockBits(data);
+            return frame;
         }
 
         // A dark frame with a white square over the given share of it.
