@@ -17,6 +17,7 @@ namespace SafetyGuard.Tests
         {
             MainForm form = StartOnSettingPage();
             UI.Find<CheckBox>(form, "TimeMarkCheck").Checked = false;
+            UI.Find<CheckBox>(form, "WarningMessageCheck").Checked = false;
             UI.Find<CheckBox>(form, "eMailNotifyCheck").Checked = true;
             UI.Find<TextBox>(form, "ReceiverText").Text = "owner@example.com";
             UI.Find<TextBox>(form, "SmtpText").Text = "127.0.0.1";
@@ -29,7 +30,6 @@ namespace SafetyGuard.Tests
 
             form = StartOnSettingPage();
             Assert.False(UI.Find<CheckBox>(form, "TimeMarkCheck").Checked);
-            Assert.True(UI.Find<CheckBox>(form, "TurnOffMonitorCheck").Checked);
             Assert.True(UI.Find<CheckBox>(form, "eMailNotifyCheck").Checked);
             Assert.Equal("owner@example.com", UI.Find<TextBox>(form, "ReceiverText").Text);
             Assert.Equal("127.0.0.1", UI.Find<TextBox>(form, "SmtpText").Text);
@@ -41,6 +41,8 @@ namespace SafetyGuard.Tests
             UI.Close(form);
             form = StartOnSettingPage();
             Assert.True(UI.Find<CheckBox>(form, "TimeMarkCheck").Checked);
+            Assert.True(UI.Find<CheckBox>(form, "TurnOffMonitorCheck").Checked);
+            Assert.True(UI.Find<CheckBox>(form, "WarningMessageCheck").Checked);
             UI.Close(form);
         }
     }
