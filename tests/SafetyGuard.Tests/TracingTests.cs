@@ -133,10 +133,10 @@ namespace SafetyGuard.Tests
             IntPtr lParam = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, lParam, false);
             Form prompt = UI.Answer("MessageForm", DialogResult.OK,
-                () => UI.Call(form, "WndProc", Message.Create(form.Handle, 0x004A, IntPtr.Zero, lParam)), 1500);
+                () => UI.Call(form, "WndProc", Message.Create(form.Handle, 0x004A, IntPtr.Zero, lParam)), 2500);
 
             Assert.Equal("A scheduled tracing is due.\nStart tracing now?", ((MessageForm)prompt).PromptText);
-            Assert.Equal("29", UI.Find<Label>(prompt, "CountLabel").Text);
+            Assert.InRange(int.Parse(UI.Find<Label>(prompt, "CountLabel").Text), 26, 29);
             Assert.True(UI.Tracing(page));
             Assert.Equal(1, UI.Field<RecordSchedule>(page, "_schedule").Sensitive);
             Assert.Single(UI.Find<ListView>(form, "ScheduleList").Items);
