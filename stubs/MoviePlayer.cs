@@ -21,11 +21,6 @@ namespace SafetyGuard.OCX
             _frameTimer.Tick += (sender, e) => ShowNextFrame();
         }
 
-        public bool Playing
-        {
-            get { return _frameTimer.Enabled; }
-        }
-
         public void Play(string file)
         {
             int microSecPerFrame = 200000;

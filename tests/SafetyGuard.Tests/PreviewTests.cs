@@ -9,6 +9,11 @@ namespace SafetyGuard.Tests
 {
     public class PreviewTests
     {
+        private static bool Playing(MoviePlayer player)
+        {
+            return UI.Field<Timer>(player, "_frameTimer").Enabled;
+        }
+
         [Fact]
         public void RecordsAreListedNewestFirstAPhotoShowsAndAVideoPlaysUntilStop()
         {
@@ -36,10 +41,10 @@ namespace SafetyGuard.Tests
             list.Items[1].Selected = false;
             list.Items[0].Selected = true;
             MoviePlayer player = UI.Find<MoviePlayer>(form, "Player");
-            Assert.True(player.Visible && player.Playing);
+            Assert.True(player.Visible && Playing(player));
             Assert.True(UI.PumpUntil(() => player.Image != null));
             UI.Click(UI.Find<PreviewPage>(form, "PreviewPage"), "StopButton");
-            Assert.False(player.Playing);
+            Assert.False(Playing(player));
             UI.Close(form);
         }
 
@@ -66,7 +71,7 @@ namespace SafetyGuard.Tests
             MoviePlayer player = new MoviePlayer();
 
             player.Play(file);
-            Assert.True(UI.PumpUntil(() => !player.Playing));
+            Assert.True(UI.PumpUntil(() => !Playing(player)));
 
             Bitmap last = (Bitmap)player.Image;
             Assert.Equal(new Size(320, 240), last.Size);
