@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -88,7 +90,7 @@ namespace SafetyGuard
                 tmp.Receiver =(string)Registry.GetValue(_keyName, OptionKey.RECEIVER, "");
                 tmp.SmtpServer = (string)Registry.GetValue(_keyName, OptionKey.SMTP_SERVER, "");
                 tmp.UserName = (string)Registry.GetValue(_keyName, OptionKey.USERNAME, "");      
-                tmp.Password = (string)Registry.GetValue(_keyName, OptionKey.PASSWORD, "");
+                tmp.Password = Unprotect((string)Registry.GetValue(_keyName, OptionKey.PASSWORD, ""));
                 tmp.Port = (string)Registry.GetValue(_keyName, OptionKey.PORT, "");
                 tmp.eMailNotify = (int)Registry.GetValue(_keyName, OptionKey.EMAIL_NOTIFY, 0);
                 tmp.LogonSmtpServer = (int)Registry.GetValue(_keyName, OptionKey.LOGON_SMTP_SERVER, 0);
@@ -97,7 +99,7 @@ namespace SafetyGuard
                 //Sms
                 tmp.EnableSmsNotify=(int)Registry.GetValue(_keyName, OptionKey.SMS_NOTIFY, 0);
                 tmp.SmsAccount = (string)Registry.GetValue(_keyName, OptionKey.SMS_ACCOUNT, "");
-                tmp.SmsPassword = (string)Registry.GetValue(_keyName, OptionKey.SMS_PASSWORD, "");
+                tmp.SmsPassword = Unprotect((string)Registry.GetValue(_keyName, OptionKey.SMS_PASSWORD, ""));
                 tmp.PhoneNumber = (string)Registry.GetValue(_keyName, OptionKey.PHONE_NUMBER, "");
 
                 ret = true;
@@ -140,7 +142,7 @@ namespace SafetyGuard
                 Registry.SetValue(_keyName, OptionKey.RECEIVER, data.Receiver);
                 Registry.SetValue(_keyName, OptionKey.SMTP_SERVER, data.SmtpServer);
                 Registry.SetValue(_keyName, OptionKey.USERNAME, data.UserName);
-                Registry.SetValue(_keyName, OptionKey.PASSWORD, data.Password);
+                Registry.SetValue(_keyName, OptionKey.PASSWORD, Protect(data.Password));
                 Registry.SetValue(_keyName, OptionKey.PORT, data.Port);
                 Registry.SetValue(_keyName, OptionKey.EMAIL_NOTIFY, data.eMailNotify);                
                 Registry.SetValue(_keyName, OptionKey.LOGON_SMTP_SERVER, data.LogonSmtpServer);
@@ -149,7 +151,7 @@ namespace SafetyGuard
                 //Sms
                 Registry.SetValue(_keyName, OptionKey.SMS_NOTIFY, data.EnableSmsNotify);
                 Registry.SetValue(_keyName, OptionKey.SMS_ACCOUNT, data.SmsAccount);
-                Registry.SetValue(_keyName, OptionKey.SMS_PASSWORD, data.SmsPassword);
+                Registry.SetValue(_keyName, OptionKey.SMS_PASSWORD, Protect(data.SmsPassword));
                 Registry.SetValue(_keyName, OptionKey.PHONE_NUMBER, data.PhoneNumber);
                 ret = true;
 
@@ -162,5 +164,25 @@ namespace SafetyGuard
 
             return ret;
         }  
+
+        //密碼以目前使用者的 DPAPI 加密後存入
+        static string Protect(string text)
+        {
+            byte[] data = ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser);
+            return Convert.ToBase64String(data);
+        }
+
+        static string Unprotect(string text)
+        {
+            try
+            {
+                byte[] data = ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser);
+                return Encoding.UTF8.GetString(data);
+            }
+            catch (Exception)
+            {
+                return text; //加密前存入的明文密碼
+            }
+        }
    	}
 }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace SafetyGuard.Tests
@@ -22,6 +23,7 @@ namespace SafetyGuard.Tests
             UI.Find<TextBox>(form, "ReceiverText").Text = "owner@example.com";
             UI.Find<TextBox>(form, "SmtpText").Text = "127.0.0.1";
             UI.Find<TextBox>(form, "PortText").Text = "2525";
+            UI.Find<TextBox>(form, "PasswordText").Text = "S3cret!pw";
             UI.Click(form, "UpdateButton");
             UI.Find<CheckBox>(form, "SmsNotifyCheck").Checked = true;
             UI.Find<TextBox>(form, "PhoneNumText").Text = "0912345678";
@@ -36,6 +38,9 @@ namespace SafetyGuard.Tests
             Assert.Equal("2525", UI.Find<TextBox>(form, "PortText").Text);
             Assert.True(UI.Find<CheckBox>(form, "SmsNotifyCheck").Checked);
             Assert.Equal("0912345678", UI.Find<TextBox>(form, "PhoneNumText").Text);
+            // the password comes back, but is not kept as it was typed
+            Assert.Equal("S3cret!pw", UI.Find<TextBox>(form, "PasswordText").Text);
+            Assert.DoesNotContain("S3cret", (string)Registry.GetValue(@"HKEY_CURRENT_USER\Software\cyralio\Safety Guard", "PD", ""));
 
             UI.Click(form, "UseDefaultButton");
             UI.Close(form);
