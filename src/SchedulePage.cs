@@ -138,7 +138,7 @@ namespace SafetyGuard
 		  if (currentItemDate == currentSettingDate)
                 { 
                     string currentItem = k.SubItems[1].Text;
-                    string currentSetting = string.Format("{0}:{1}", HourBox.Text, MinBox.Text);
+                    string currentSetting = string.Format("{0:D2}:{1:D2}", System.Convert.ToInt32(HourBox.Text), System.Convert.ToInt32(MinBox.Text));
                     if (currentItem == currentSetting)
                         isExisted = true;
                 }

@@ -77,6 +77,8 @@ namespace SafetyGuard.Tests
             Set(form, DateTime.Today.AddDays(2).AddHours(8), "RecNoneRadio", 0, "SensNormalRadio");
             Assert.Null(Add(form));
             Assert.Equal("A schedule at this date and time already exists.", Add(form));
+            UI.Find<ComboBox>(form, "HourBox").Text = "8";
+            Assert.Equal("A schedule at this date and time already exists.", Add(form));
             Assert.Single(Rows(form));
             UI.Close(form);
         }
