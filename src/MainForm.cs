@@ -148,6 +148,7 @@ namespace SafetyGuard
 
             // 执行SetBitmap方法
             backgroundForm.SetBitmap(bitmap);
+            bitmap.Dispose();
 
             Controls.AddRange(new Control[] { _recordPage, _previewPage, _schedulePage, _optionPage });
             _recordPage.GenitorForm = this;
@@ -213,6 +214,7 @@ namespace SafetyGuard
                 // 显示背景窗体
                 Bitmap bitmap = Properties.Resources.map_Tracing;
                 backgroundForm.SetBitmap(bitmap);
+                bitmap.Dispose();
                 backgroundForm.Show();
                 // 显示当前窗体
                 _recordPage.Visible = true;
@@ -245,6 +247,7 @@ namespace SafetyGuard
                 // 显示背景窗体
                 Bitmap bitmap = Properties.Resources.map_Preview;
                 backgroundForm.SetBitmap(bitmap);
+                bitmap.Dispose();
                 backgroundForm.Show();
                 _previewPage.Visible = true;
 
@@ -269,6 +272,7 @@ namespace SafetyGuard
                 ScheduleButton.Visible = false;
                 Bitmap bitmap = Properties.Resources.map_Schedule;
                 backgroundForm.SetBitmap(bitmap);
+                bitmap.Dispose();
                 backgroundForm.Show();
                 _schedulePage.Visible = true;
                 BackButton.Visible = true;
@@ -288,6 +292,7 @@ namespace SafetyGuard
 
                 Bitmap bitmap = Properties.Resources.map_Setting;
                 backgroundForm.SetBitmap(bitmap);
+                bitmap.Dispose();
                 backgroundForm.Show();
                 _optionPage.Visible = true;
                 BackButton.Visible = true;

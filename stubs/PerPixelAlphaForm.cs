@@ -21,9 +21,13 @@ namespace PerPixelAlphaBlend
             _owner.Move += (sender, e) => Location = _owner.Location;
         }
 
+        // 与 UpdateLayeredWindow 一样复制位图，调用方随后释放它
         public void SetBitmap(Bitmap bitmap)
         {
-            BackgroundImage = bitmap;
+            Image old = BackgroundImage;
+            BackgroundImage = new Bitmap(bitmap);
+            if (old != null)
+                old.Dispose();
             Size = bitmap.Size;
             Location = _owner.Location;
         }
