@@ -69,7 +69,7 @@ namespace SafetyGuard
             _sensitiveValue = 1;            
         }
 
-        private void SetLimitToRecoringArgument(int barValue, int barMinValue, int barMaxValue, bool barEnabled, LimitMode currentLimitMode)
+        private void SetLimitToRecordingArgument(int barValue, int barMinValue, int barMaxValue, bool barEnabled, LimitMode currentLimitMode)
         {
             string[] limitString = new string[3] { " ", " Min", " Mb" };
 
@@ -89,7 +89,7 @@ namespace SafetyGuard
 
         private void RecTimeRadio_CheckedChanged(object sender, System.EventArgs e)
         {
-            SetLimitToRecoringArgument(1, 1, 1000, true, LimitMode.Time);            
+            SetLimitToRecordingArgument(1, 1, 1000, true, LimitMode.Time);            
         }
 
         private void RecSpaceRadio_CheckedChanged(object sender, System.EventArgs e)
@@ -98,12 +98,12 @@ namespace SafetyGuard
             int barMaxValue = (int)(currentFreeSize.AvailableFreeSpace / 1024 / 1024) - 100; // 100 MB
             if (barMaxValue > 1000)
                 barMaxValue = 1000;
-            SetLimitToRecoringArgument(1, 1, barMaxValue, true, LimitMode.Space);
+            SetLimitToRecordingArgument(1, 1, barMaxValue, true, LimitMode.Space);
         }
 
         private void RecNoneRadio_CheckedChanged(object sender, System.EventArgs e)
         {
-            SetLimitToRecoringArgument(0, 0, 0, false, LimitMode.None);            
+            SetLimitToRecordingArgument(0, 0, 0, false, LimitMode.None);            
         }
 
         private void ConditionBar_Scroll(object sender, System.EventArgs e)
@@ -119,9 +119,9 @@ namespace SafetyGuard
             bool isPassed = false;
 
             string dateValue = string.Format("{0} {1}:{2}", ScheduleDatePicker.Text, HourBox.Text, MinBox.Text);
-            DateTime currentTimetamp = System.Convert.ToDateTime(dateValue);
+            DateTime currentTimestamp = System.Convert.ToDateTime(dateValue);
 
-            if (currentTimetamp < DateTime.Now)
+            if (currentTimestamp < DateTime.Now)
                 isPassed = true;
 
             return isPassed;
@@ -147,11 +147,11 @@ namespace SafetyGuard
             return isExisted;
         }
 
-        private void ReadSchedulesFormXML(out Collection<RecordSchedule> scheduleCollenction)
+        private void ReadSchedulesFromXML(out Collection<RecordSchedule> scheduleCollection)
         {
             XML xmlDocument = new XML();
             xmlDocument.Open(_xmlFile);
-            xmlDocument.GetComponent("/catalog/Schedule[*]", out scheduleCollenction);
+            xmlDocument.GetComponent("/catalog/Schedule[*]", out scheduleCollection);
         }
 
         private void AddScheduleToXML(RecordSchedule scheduleItem)
@@ -167,7 +167,7 @@ namespace SafetyGuard
             xmlDocument.Insert(addScheduleValue);
         }
 
-        private bool RemoveSchlduleFormXML(DateTime date)
+        private bool RemoveScheduleFromXML(DateTime date)
         {
             
             XML xmlDocument = new XML();
@@ -178,16 +178,16 @@ namespace SafetyGuard
             return xmlDocument.Remove(findKey);
         }
 
-        private void LoadSchedulesToList(Collection<RecordSchedule> recordCollecitons)
+        private void LoadSchedulesToList(Collection<RecordSchedule> recordCollection)
         {
             foreach (ListViewItem k in ScheduleList.Items)
                 k.Remove();
 
-            foreach (RecordSchedule v in recordCollecitons)
+            foreach (RecordSchedule v in recordCollection)
                 AddScheduleToList(v);
         }
 
-        private void GetDateFormList(ListViewItem listItem, out DateTime outDate) 
+        private void GetDateFromList(ListViewItem listItem, out DateTime outDate) 
         {
             string timeStamp = string.Format("{0} {1}", listItem.SubItems[0].Text, listItem.SubItems[1].Text);
 
@@ -243,9 +243,9 @@ namespace SafetyGuard
             }
             else
             {
-                AddSettingToSchedule(out _schedlue);
-                AddScheduleToXML(_schedlue);
-                AddScheduleToList(_schedlue);
+                AddSettingToSchedule(out _schedule);
+                AddScheduleToXML(_schedule);
+                AddScheduleToList(_schedule);
 
             }
         }
@@ -257,8 +257,8 @@ namespace SafetyGuard
                 k.Remove();
                 DateTime currentListDate = new DateTime();
 
-                GetDateFormList(k, out currentListDate);
-                RemoveSchlduleFormXML(currentListDate);
+                GetDateFromList(k, out currentListDate);
+                RemoveScheduleFromXML(currentListDate);
             }
 
         }
@@ -267,7 +267,7 @@ namespace SafetyGuard
         {
             Collection<RecordSchedule> currentSchedule = new Collection<RecordSchedule>();
 
-            ReadSchedulesFormXML(out currentSchedule);
+            ReadSchedulesFromXML(out currentSchedule);
             LoadSchedulesToList(currentSchedule);
         }
 
@@ -759,7 +759,7 @@ namespace SafetyGuard
         private int _sensitiveValue = 0;
         private int _limitConditionValue = 0;
         private LimitMode _limitMode = LimitMode.None;
-        private RecordSchedule _schedlue;
+        private RecordSchedule _schedule;
 
         #endregion
 
