@@ -107,11 +107,11 @@ namespace SafetyGuard
                 CreateParams cp = base.CreateParams;
                 // WS_EX_LAYERED
                 cp.ExStyle |= 0x00080000;
-                cp.ExStyle |= (int)WS_EX_TOOLWINDOW;
+                cp.ExStyle |= WS_EX_TOOLWINDOW;
                 return cp;
             }
         }
-        static uint WS_EX_TOOLWINDOW = 0x00000080;
+        private const int WS_EX_TOOLWINDOW = 0x00000080;
 
         /// <summary>
         /// 检查图片保存文件夹是否存在, 如果不存在, 将尝试建立
@@ -389,8 +389,7 @@ namespace SafetyGuard
         private RecordSchedule MakeStringToSchedule(string commandLine)
         {
            
-            string str = commandLine;
-            string[] subString = str.Split(',');
+            string[] subString = commandLine.Split(',');
             RecordSchedule schedule = new RecordSchedule()
             {
                 Date = Convert.ToDateTime(subString[0]),

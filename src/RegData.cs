@@ -104,7 +104,7 @@ namespace SafetyGuard
 
                 ret = true;
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 //參數資料
                 Registry.SetValue(_keyName, OptionKey.TURN_OFF_MONITOR, tmp.TurnOffMonitor);

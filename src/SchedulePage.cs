@@ -191,10 +191,7 @@ namespace SafetyGuard
         {
             string timeStamp = string.Format("{0} {1}", listItem.SubItems[0].Text, listItem.SubItems[1].Text);
 
-            DateTime convertDate = new DateTime();
-            convertDate = DateTime.Parse(timeStamp);
-            
-            outDate = convertDate;
+            outDate = DateTime.Parse(timeStamp);
         }
 
         private void AddScheduleToList(RecordSchedule scheduleItem)
@@ -218,13 +215,11 @@ namespace SafetyGuard
         private void AddSettingToSchedule(out RecordSchedule outItem)
         {            
             string dateTimeValue = string.Format("{0:D4}/{1:D2}/{2:D2} {3:D2}:{4:D2}", ScheduleDatePicker.Value.Year, ScheduleDatePicker.Value.Month, ScheduleDatePicker.Value.Day, HourBox.Text, MinBox.Text);
-            RecordSchedule currentItem = new RecordSchedule();
-            currentItem.Date = DateTime.Parse(dateTimeValue);
-            currentItem.Sensitive = _sensitiveValue;
-            currentItem.LimitMode = _limitMode;
-            currentItem.LimitValue = ConditionBar.Value;
-            
-            outItem = currentItem;
+            outItem = new RecordSchedule();
+            outItem.Date = DateTime.Parse(dateTimeValue);
+            outItem.Sensitive = _sensitiveValue;
+            outItem.LimitMode = _limitMode;
+            outItem.LimitValue = ConditionBar.Value;
 
         }
 
@@ -255,7 +250,7 @@ namespace SafetyGuard
             foreach (ListViewItem k in ScheduleList.SelectedItems)
             {
                 k.Remove();
-                DateTime currentListDate = new DateTime();
+                DateTime currentListDate;
 
                 GetDateFromList(k, out currentListDate);
                 RemoveScheduleFromXML(currentListDate);
@@ -265,7 +260,7 @@ namespace SafetyGuard
 
         public void SchedulePage_Load(object sender, System.EventArgs e)
         {
-            Collection<RecordSchedule> currentSchedule = new Collection<RecordSchedule>();
+            Collection<RecordSchedule> currentSchedule;
 
             ReadSchedulesFromXML(out currentSchedule);
             LoadSchedulesToList(currentSchedule);
