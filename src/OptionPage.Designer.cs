@@ -52,7 +52,7 @@ namespace SafetyGuard
             this.SmsPasswordText = new System.Windows.Forms.TextBox();
             this.PhoneNumText = new System.Windows.Forms.TextBox();
             this.AccountLabel = new System.Windows.Forms.Label();
-            this.SmsPasswordlabel = new System.Windows.Forms.Label();
+            this.SmsPasswordLabel = new System.Windows.Forms.Label();
             this.PhoneNumLabel = new System.Windows.Forms.Label();
             this.SmsNotifyCheck = new System.Windows.Forms.CheckBox();
             this.panel_SmsSetting = new System.Windows.Forms.Panel();
@@ -380,16 +380,16 @@ namespace SafetyGuard
             this.AccountLabel.Size = new System.Drawing.Size(0, 13);
             this.AccountLabel.TabIndex = 25;
             // 
-            // SmsPasswordlabel
+            // SmsPasswordLabel
             // 
-            this.SmsPasswordlabel.AutoSize = true;
-            this.SmsPasswordlabel.BackColor = System.Drawing.Color.Transparent;
-            this.SmsPasswordlabel.ForeColor = System.Drawing.Color.DimGray;
-            this.SmsPasswordlabel.Location = new System.Drawing.Point(8, 32);
-            this.SmsPasswordlabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.SmsPasswordlabel.Name = "SmsPasswordlabel";
-            this.SmsPasswordlabel.Size = new System.Drawing.Size(0, 13);
-            this.SmsPasswordlabel.TabIndex = 26;
+            this.SmsPasswordLabel.AutoSize = true;
+            this.SmsPasswordLabel.BackColor = System.Drawing.Color.Transparent;
+            this.SmsPasswordLabel.ForeColor = System.Drawing.Color.DimGray;
+            this.SmsPasswordLabel.Location = new System.Drawing.Point(8, 32);
+            this.SmsPasswordLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.SmsPasswordLabel.Name = "SmsPasswordLabel";
+            this.SmsPasswordLabel.Size = new System.Drawing.Size(0, 13);
+            this.SmsPasswordLabel.TabIndex = 26;
             // 
             // PhoneNumLabel
             // 
@@ -422,7 +422,7 @@ namespace SafetyGuard
             this.panel_SmsSetting.Controls.Add(this.SmsPasswordText);
             this.panel_SmsSetting.Controls.Add(this.PhoneNumLabel);
             this.panel_SmsSetting.Controls.Add(this.AccountText);
-            this.panel_SmsSetting.Controls.Add(this.SmsPasswordlabel);
+            this.panel_SmsSetting.Controls.Add(this.SmsPasswordLabel);
             this.panel_SmsSetting.Controls.Add(this.PhoneNumText);
             this.panel_SmsSetting.Controls.Add(this.AccountLabel);
             this.panel_SmsSetting.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));

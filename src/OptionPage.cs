@@ -32,7 +32,7 @@ namespace SafetyGuard
         private TextBox SmsPasswordText;
         private TextBox PhoneNumText;
         private Label AccountLabel;
-        private Label SmsPasswordlabel;
+        private Label SmsPasswordLabel;
         private Label PhoneNumLabel;
         private CheckBox SmsNotifyCheck;
         private Panel panel_SmsSetting;
