@@ -344,7 +344,7 @@ namespace SafetyGuard
             this.SensHighRadio = new System.Windows.Forms.RadioButton();
             this.SensNormalRadio = new System.Windows.Forms.RadioButton();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label = new System.Windows.Forms.Label();
+            this.LimitModeLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.ConditionBar)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -684,16 +684,16 @@ namespace SafetyGuard
             this.panel1.Size = new System.Drawing.Size(180, 28);
             this.panel1.TabIndex = 8;
             // 
-            // label
+            // LimitModeLabel
             // 
-            this.label.AutoSize = true;
-            this.label.BackColor = System.Drawing.Color.Transparent;
-            this.label.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.label.ForeColor = System.Drawing.Color.DimGray;
-            this.label.Location = new System.Drawing.Point(134, 371);
-            this.label.Name = "label";
-            this.label.Size = new System.Drawing.Size(0, 13);
-            this.label.TabIndex = 3;
+            this.LimitModeLabel.AutoSize = true;
+            this.LimitModeLabel.BackColor = System.Drawing.Color.Transparent;
+            this.LimitModeLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.LimitModeLabel.ForeColor = System.Drawing.Color.DimGray;
+            this.LimitModeLabel.Location = new System.Drawing.Point(134, 371);
+            this.LimitModeLabel.Name = "LimitModeLabel";
+            this.LimitModeLabel.Size = new System.Drawing.Size(0, 13);
+            this.LimitModeLabel.TabIndex = 3;
             // 
             // SchedulePage
             // 
@@ -707,7 +707,7 @@ namespace SafetyGuard
             this.Controls.Add(this.RecSpaceRadio);
             this.Controls.Add(this.RecTimeRadio);
             this.Controls.Add(this.TimeLabel);
-            this.Controls.Add(this.label);
+            this.Controls.Add(this.LimitModeLabel);
             this.Controls.Add(this.LimitLabel);
             this.Controls.Add(this.ScheduleList);
             this.Controls.Add(this.DeleteButton);
@@ -748,7 +748,7 @@ namespace SafetyGuard
         private RadioButton SensHighRadio;
         private RadioButton SensNormalRadio;
         private Panel panel1;
-        private Label label;
+        private Label LimitModeLabel;
         
         private string _xmlFile = Path.Combine(MediaFile.SaveFolder, "Schedule.XML");
         private int _sensitiveValue = 0;
