@@ -119,7 +119,6 @@ namespace SafetyGuard
         /// <returns></returns>
         private bool IsMediaFolderExisted()
         {
-            bool result = false;
             try
             {
                 if (!Directory.Exists(MediaFile.SaveFolder))
@@ -131,11 +130,10 @@ namespace SafetyGuard
 
             catch (IOException)
             {
-                return result;
+                return false;
             }
 
-            result = true;
-            return result;
+            return true;
         }
 
         private void MainForm_Load(object sender, EventArgs e)

@@ -51,12 +51,10 @@ namespace SafetyGuard
                 }
 
             }
-#pragma warning disable 168
-            catch(System.FormatException except)
+            catch(System.FormatException)
             {
                 currentBox.Text = textValue;
             }
-#pragma warning restore 168
         }
 
         private void SensNormalRadio_CheckedChanged(object sender, System.EventArgs e)
@@ -116,15 +114,10 @@ namespace SafetyGuard
 
         private bool IsPassedSchedule()
         {
-            bool isPassed = false;
-
             string dateValue = string.Format("{0} {1}:{2}", ScheduleDatePicker.Text, HourBox.Text, MinBox.Text);
             DateTime currentTimestamp = System.Convert.ToDateTime(dateValue);
 
-            if (currentTimestamp < DateTime.Now)
-                isPassed = true;
-
-            return isPassed;
+            return currentTimestamp < DateTime.Now;
         }
 
         private bool IsExistedSchedule()
